@@ -62,11 +62,13 @@ namespace CompiledAvaloniaXaml
                             global::Avalonia.Controls.Shapes.Shape.FillProperty,
                             new global::Avalonia.Data.Binding("Foreground")
                             {
-                                // Fill follows the Foreground of the nearest ComboBox ancestor;
-                                // with no such ancestor the binding finds no source.
+                                // Fill follows the Foreground of the nearest ComboBox ancestor in
+                                // the logical tree, which the items of the drop-down's popup reach
+                                // too; with no such ancestor the binding finds no source.
                                 RelativeSource = new global::Avalonia.Data.RelativeSource(global::Avalonia.Data.RelativeSourceMode.FindAncestor)
                                 {
-                                    AncestorType = typeof(global::Avalonia.Controls.ComboBox)
+                                    AncestorType = typeof(global::Avalonia.Controls.ComboBox),
+                                    Tree = global::Avalonia.Data.TreeType.Logical
                                 }
                             });
                         ((global::System.ComponentModel.ISupportInitialize)path).EndInit();
