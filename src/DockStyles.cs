@@ -14,7 +14,7 @@ namespace CompiledAvaloniaXaml
                     public static object Build(global::System.IServiceProvider prov)
                     {
                         var grid = new global::Avalonia.Controls.Grid();
-                        ((global::System.ComponentModel.ISupportInitialize)grid).BeginInit();
+                        grid.BeginInit();
                         // A fully transparent but non-null background makes the whole grid cell
                         // hit-testable, so the tooltip shows anywhere over it and not only over
                         // the drawn path.
@@ -29,7 +29,7 @@ namespace CompiledAvaloniaXaml
                             new global::Avalonia.Data.Binding { StringFormat = "{0}" });
 
                         var path = new global::Avalonia.Controls.Shapes.Path();
-                        ((global::System.ComponentModel.ISupportInitialize)path).BeginInit();
+                        path.BeginInit();
                         // The path is added to the grid before its values are set, within the
                         // grid's BeginInit/EndInit pair.
                         grid.Children.Add(path);
@@ -45,7 +45,7 @@ namespace CompiledAvaloniaXaml
                         // geometry to land on the path.
                         path.SetValue(
                             global::GARVEDOR.Ava.Visuals.Behaviors.FindResourceBehavior.ThePropProperty,
-                            (global::Avalonia.AvaloniaProperty)global::Avalonia.Controls.Shapes.Path.DataProperty,
+                            global::Avalonia.Controls.Shapes.Path.DataProperty,
                             global::Avalonia.Data.BindingPriority.Template);
                         // The resource key is the data context formatted as "Border{0}", so the
                         // border shape is looked up per value from the theme's resources and
@@ -71,9 +71,9 @@ namespace CompiledAvaloniaXaml
                                     Tree = global::Avalonia.Data.TreeType.Logical
                                 }
                             });
-                        ((global::System.ComponentModel.ISupportInitialize)path).EndInit();
+                        path.EndInit();
 
-                        ((global::System.ComponentModel.ISupportInitialize)grid).EndInit();
+                        grid.EndInit();
                         return grid;
                     }
 
@@ -89,7 +89,7 @@ namespace CompiledAvaloniaXaml
                                 return;
                             }
 
-                            target.SetValue(global::Avalonia.Controls.ToolTip.TipProperty, (object)binding, priority);
+                            target.SetValue(global::Avalonia.Controls.ToolTip.TipProperty, binding, priority);
                         }
                     }
                 }
@@ -100,7 +100,7 @@ namespace CompiledAvaloniaXaml
                 public static object Build(global::System.IServiceProvider prov)
                 {
                     var panel = new global::Avalonia.Controls.WrapPanel();
-                    ((global::System.ComponentModel.ISupportInitialize)panel).BeginInit();
+                    panel.BeginInit();
                     // The wrap direction follows TabOrientation of the nearest TabbedDockGroup
                     // ancestor, so the tabs lay out along the group's tab orientation.
                     global::Avalonia.AvaloniaObjectExtensions.Bind(
@@ -113,7 +113,7 @@ namespace CompiledAvaloniaXaml
                                 AncestorType = typeof(global::GARVEDOR.Ava.UniDock.TabbedDockGroup)
                             }
                         });
-                    ((global::System.ComponentModel.ISupportInitialize)panel).EndInit();
+                    panel.EndInit();
                     return panel;
                 }
             }
@@ -123,7 +123,7 @@ namespace CompiledAvaloniaXaml
                 public static object Build(global::System.IServiceProvider prov)
                 {
                     var dropPanel = new global::GARVEDOR.Ava.UniDock.DropPanelWithCompass();
-                    ((global::System.ComponentModel.ISupportInitialize)dropPanel).BeginInit();
+                    dropPanel.BeginInit();
                     // Binds to AllowCenterDocking of the data context's Control.
                     global::Avalonia.AvaloniaObjectExtensions.Bind(
                         dropPanel,
@@ -146,7 +146,7 @@ namespace CompiledAvaloniaXaml
                         global::GARVEDOR.Ava.UniDock.DropPanelWithCompass.AllowCenterDockingProperty,
                         multiBinding);
 
-                    ((global::System.ComponentModel.ISupportInitialize)dropPanel).EndInit();
+                    dropPanel.EndInit();
                     return dropPanel;
                 }
             }
