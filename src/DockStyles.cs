@@ -20,7 +20,7 @@ namespace CompiledAvaloniaXaml
                         // the drawn path.
                         grid.SetValue(
                             global::Avalonia.Controls.Panel.BackgroundProperty,
-                            new global::Avalonia.Media.Immutable.ImmutableSolidColorBrush(0x00FFFFFFu),
+                            new global::Avalonia.Media.Immutable.ImmutableSolidColorBrush(global::Avalonia.Media.Colors.Transparent),
                             global::Avalonia.Data.BindingPriority.Template);
                         // The tooltip shows the data context formatted as text through "{0}".
                         ToolTipSetters.ApplyToolTipBinding(
